@@ -11,6 +11,8 @@ using System.IO;
 using System.Reflection;
 namespace UART_tester
 {
+    public delegate void SetGvRows(DataGridView gv, string[] values);
+
     public partial class UART_main : Form
     {
         public UART_main()
