@@ -1594,8 +1594,8 @@ namespace UART_tester
 
         }
         /// <summary>
-        /// Counts two state changes after an edit before isstate is re-armed. Unlike the byte grid,
-        /// this one still calls CellBind on every change.
+        /// Counts two state changes after an edit before isstate is re-armed. As in the byte grid,
+        /// only then does a cell losing selection resend its command through CellBind.
         /// </summary>
         private void GVdataText_CellStateChanged(object sender, DataGridViewCellStateChangedEventArgs e)
         {
@@ -1609,7 +1609,10 @@ namespace UART_tester
                     j = 0;
                 }
             }
-            CellBind(e.Cell, 1);
+            else
+            {
+                CellBind(e.Cell, 1);
+            }
         }
         /// <summary>
         /// Resends column 1 of a cell once it returns to no state, that is, when it is deselected.
