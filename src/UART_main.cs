@@ -1397,7 +1397,7 @@ namespace UART_tester
                 {
                     if (i > 0)
                     {
-                        all_strValue = all_strValue + ",";
+                        all_strValue = all_strValue + "\t";
                     }
                     all_strValue = all_strValue + dgv.Columns[i].HeaderText;
                 }
