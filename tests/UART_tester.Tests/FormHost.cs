@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -33,11 +34,18 @@ namespace UART_tester.Tests
             marshal = created;
         }
 
-        /// <summary>Puts every setting back to its default value, saved.</summary>
+        /// <summary>Starts from no saved settings, as on a new machine.</summary>
         public static void Defaults()
         {
-            UART_tester.Properties.Settings.Default.Reset();
-            UART_tester.Properties.Settings.Default.Save();
+            string data = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            foreach (string file in Directory.GetFiles(data, "user.config", SearchOption.AllDirectories))
+            {
+                if (file.Contains("UART_tester.Tests"))
+                {
+                    File.Delete(file);
+                }
+            }
+            UART_tester.Properties.Settings.Default.Reload();
         }
 
         /// <summary>Edits cell (row, column) as a user does: select it, type, end the edit.</summary>

@@ -50,6 +50,9 @@ namespace UART_tester.Tests
                 Assert.Equal("5", form.Get<ComboBox>("cbDataBits").Text);
                 Assert.Equal("1.5", form.Get<ComboBox>("cbStopBits").Text);
                 Assert.Equal("Odd", form.Get<ComboBox>("cbParity").Text);
+                // Settings that were not changed keep their defaults through the save.
+                Assert.Equal("+", form.Get<ComboBox>("Sign").Text);
+                Assert.Equal("=", form.Get<ComboBox>("Conditionsign").Text);
             });
         }
 
