@@ -1536,9 +1536,9 @@ namespace UART_tester
                 groupBox1.Width = grwidth;
                 groupBox1.Height = grheight;
 
+                TabControl1.Dock = DockStyle.None;
                 TabControl1.Height = tabheight;
                 TabControl1.Width = tabwidth;
-                TabControl1.Dock = DockStyle.None;
             }
 
         }

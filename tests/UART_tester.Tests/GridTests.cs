@@ -79,7 +79,7 @@ namespace UART_tester.Tests
                 TabControl tabs = form.Get<TabControl>("TabControl1");
                 ComboBox datatype = form.Get<ComboBox>("cbdatatype");
                 GroupBox panel = form.Get<GroupBox>("groupBox1");
-                var size = tabs.Size;
+                var bounds = tabs.Bounds;
                 datatype.SelectedIndex = 1;
                 Assert.Equal(1, tabs.SelectedIndex);
                 tabs.SelectedIndex = 0;
@@ -90,12 +90,14 @@ namespace UART_tester.Tests
                 foreach (int full in new[] { 2, 3 })
                 {
                     tabs.SelectedIndex = full;
+                    FormHost.Pump(() => false, 0.2);
                     Assert.False(panel.Visible);
                     Assert.Equal(DockStyle.Fill, tabs.Dock);
                     Assert.Equal(form.ClientSize, tabs.Size);
                     tabs.SelectedIndex = 0;
+                    FormHost.Pump(() => false, 0.2);
                     Assert.True(panel.Visible);
-                    Assert.Equal(size, tabs.Size);
+                    Assert.Equal(bounds, tabs.Bounds);
                 }
             });
         }
