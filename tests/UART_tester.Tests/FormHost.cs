@@ -38,11 +38,14 @@ namespace UART_tester.Tests
         public static void Defaults()
         {
             string data = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            foreach (string file in Directory.GetFiles(data, "user.config", SearchOption.AllDirectories))
+            if (Directory.Exists(data))
             {
-                if (file.Contains("UART_tester.Tests"))
+                foreach (string file in Directory.GetFiles(data, "user.config", SearchOption.AllDirectories))
                 {
-                    File.Delete(file);
+                    if (file.Contains("UART_tester.Tests"))
+                    {
+                        File.Delete(file);
+                    }
                 }
             }
             UART_tester.Properties.Settings.Default.Reload();
