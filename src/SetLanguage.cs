@@ -26,7 +26,14 @@ namespace UART_tester
         {
             foreach (Control item in parent.Controls)
             {
+                // Mono empties a MaskedTextBox whenever its Mask is set, even to the same mask, so
+                // the value the user typed is put back after the resources are applied.
+                string text = item.Text;
                 resources.ApplyResources(item, item.Name);
+                if (item is MaskedTextBox)
+                {
+                    item.Text = text;
+                }
                 if (item is DataGridView)
                 {
                     foreach (DataGridViewColumn column in ((DataGridView)item).Columns)

@@ -90,8 +90,10 @@ namespace UART_tester.Tests
                 Assert.Equal("打开串口", form.Get<Button>("btnOpenCom").Text);
                 form.Get<TabControl>("TabControl1").SelectedIndex = 2;
                 form.Get<RadioButton>("rdoen").Checked = true;
+                form.Get<MaskedTextBox>("Conditionvalue").Text = "7";
                 form.Get<Button>("btnsave").PerformClick();
                 Assert.Equal("Open", form.Get<Button>("btnOpenCom").Text);
+                Assert.Equal("7", form.Get<MaskedTextBox>("Conditionvalue").Text);
                 Assert.Equal("Settings", form.Get<TabPage>("tabPage3").Text);
                 Assert.Equal("Enable formula 1", form.Get<CheckBox>("IsStart").Text);
                 Assert.Equal("receive", form.Get<DataGridView>("GVdataByte").Columns[2].HeaderText);
