@@ -257,6 +257,7 @@ namespace UART_tester
             {
                 isstate = false;
                 j = 0;
+                t = 0;
 
                 // The handler is detached while sending. The grid updates in WriteComData and
                 // ReadData would otherwise raise state changes that start another send.
@@ -455,6 +456,17 @@ namespace UART_tester
                     }
 
 
+                }
+                // A command that already ends with its own CRC, such as a cell that was sent
+                // before, keeps it and is not given a second one.
+                if (UART_tester.Properties.Settings.Default.IsStartCRC && inputsplit.Length > 2)
+                {
+                    byte[] crcValue = CRC16_C(interceptingarry(interceptingarry(inputbyte)));
+                    if (crcValue[0] == inputbyte[inputsplit.Length - 1] && crcValue[1] == inputbyte[inputsplit.Length - 2])
+                    {
+                        inputbyte = interceptingarry(inputbyte);
+                        Array.Resize(ref inputsplit, inputsplit.Length - 2);
+                    }
                 }
                 try
                 {
@@ -667,7 +679,8 @@ namespace UART_tester
                         // with the low byte. This matches the layout WriteComData sends.
                         if (crcValue[0] != readCom[readCom.Length-1] || crcValue[1] != readCom[readCom.Length - 2])
                         {
-                            // t counts failed checks across calls. Once it reaches 4, the next
+                            // t counts the failed checks of the current command, and is set back
+                            // to 0 when a cell sends a new one. Once it reaches 4, the next
                             // mismatch ends the read without filling the row.
                             if (t < 4)    //如果校验失败，尝试连接到第多次失败时停止
                             {
@@ -715,13 +728,14 @@ namespace UART_tester
                     else
                     {
 
-                        outputCom = SP_COM.ReadExisting();
+                        outputCom = outputCom + SP_COM.ReadExisting();
                         GVdataText.Rows[rows].Cells[cells + 1].Value = outputCom;
 
                     }
                 }
                 // The timeout is measured from entry, not from the last byte received. A reply
-                // that arrives in pieces is handled as separate chunks within the window.
+                // that arrives in pieces is read as separate chunks within the window, and the
+                // receive cell shows them joined.
                 if (start.AddMilliseconds(500) < DateTime.Now)
                 {
                     return;
@@ -1080,7 +1094,8 @@ namespace UART_tester
                 else
                 {
                     outputCom = SP_COM.ReadExisting();
-                    GVdataText.Rows[rows].Cells[cells + 1].Value = outputCom;
+                    // The grid is changed on the UI thread, as above.
+                    this.Invoke((MethodInvoker)delegate { GVdataText.Rows[rows].Cells[cells + 1].Value = outputCom; });
                 }
 
             }
@@ -1631,7 +1646,20 @@ namespace UART_tester
             { return; }
             if (gvcell.State == DataGridViewElementStates.None && gvcell.ColumnIndex == 1)
             {
-                WriteComData(gvcell.Value.ToString(), type);
+                // As in CellEndEdit, ReadData is told the mode, and the command is kept for its
+                // CRC retries, which start again from 0.
+                page = type;
+                t = 0;
+                string command = gvcell.Value.ToString().Trim();
+                if (type == 0)
+                {
+                    inputCombyte = command;
+                }
+                else
+                {
+                    inputComtext = command;
+                }
+                WriteComData(command, type);
             }
 
         }

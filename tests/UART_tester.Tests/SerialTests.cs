@@ -1,4 +1,5 @@
 using System.IO.Ports;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using UART_tester.Properties;
@@ -76,6 +77,11 @@ namespace UART_tester.Tests
                 Assert.Equal("01 03 00 00 00 01 84 0A ", gv.Rows[0].Cells[2].Value);
                 Assert.Equal("40.50", gv.Rows[0].Cells[3].Value);
                 Assert.Equal(0, form.t);
+
+                // Sent again as it now stands, the frame keeps its CRC and gets no second one.
+                FormHost.Edit(gv, 0, 1, "01 03 00 00 00 01 84 0A");
+                Assert.Equal("01 03 00 00 00 01 84 0A", gv.Rows[0].Cells[1].Value);
+                Assert.Equal("01 03 00 00 00 01 84 0A ", gv.Rows[0].Cells[2].Value);
             });
         }
 
@@ -88,6 +94,12 @@ namespace UART_tester.Tests
                 DataGridView gv = Open(form, "GVdataByte");
                 FormHost.Edit(gv, 0, 1, "01 03 00 00 00 01");
                 Assert.Equal("01 03 00 00 00 01", gv.Rows[0].Cells[1].Value);
+                Assert.Equal("01 03 00 00 00 01 ", gv.Rows[0].Cells[2].Value);
+                Assert.Equal(4, form.t);
+
+                // The next command gets its own four retries and still fills its row.
+                gv.Rows[0].Cells[2].Value = null;
+                FormHost.Edit(gv, 0, 1, "01 03 00 00 00 01");
                 Assert.Equal("01 03 00 00 00 01 ", gv.Rows[0].Cells[2].Value);
                 Assert.Equal(4, form.t);
 
@@ -110,6 +122,16 @@ namespace UART_tester.Tests
                 Assert.Null(gv.Rows[0].Cells[2].Value);
                 gv.CurrentCell = gv.Rows[1].Cells[1];
                 Assert.Equal("01 06 00 01 00 17 98 04 ", gv.Rows[0].Cells[2].Value);
+
+                // After a text command, the resent hex command is still read as hex into its grid.
+                DataGridView text = form.Get<DataGridView>("GVdataText");
+                text.Rows.Add(2);
+                FormHost.Edit(text, 0, 1, "hi");
+                gv.Rows[0].Cells[2].Value = null;
+                gv.CurrentCell = gv.Rows[0].Cells[1];
+                gv.CurrentCell = gv.Rows[1].Cells[1];
+                Assert.Equal("01 06 00 01 00 17 98 04 ", gv.Rows[0].Cells[2].Value);
+                Assert.Equal("hi", text.Rows[0].Cells[2].Value);
             });
         }
 
@@ -125,6 +147,13 @@ namespace UART_tester.Tests
                 gv.Rows[0].Cells[2].Value = null;
                 gv.CurrentCell = gv.Rows[1].Cells[1];
                 Assert.Null(gv.Rows[0].Cells[2].Value);
+
+                // A reply that arrives in two pieces is shown whole.
+                SerialPort port = form.Get<SerialPort>("SP_COM");
+                Task late = Task.Run(() => { Thread.Sleep(400); port.Write(" world"); });
+                FormHost.Edit(gv, 1, 1, "hello");
+                late.Wait();
+                Assert.Equal("hello world", gv.Rows[1].Cells[2].Value);
             });
         }
 
@@ -150,6 +179,19 @@ namespace UART_tester.Tests
                 Assert.Equal("01 03 02 00 64 B9 AF 02 ", row.Cells[2].Value);
                 Assert.Equal("32.50", row.Cells[3].Value);
                 Assert.Equal(2, form.i);
+
+                // With the text page in use, the unasked text is written on the UI thread.
+                DataGridView text = form.Get<DataGridView>("GVdataText");
+                text.Rows.Add(2);
+                FormHost.Edit(text, 0, 1, "hi");
+                int ui = Thread.CurrentThread.ManagedThreadId, writer = 0;
+                text.CellValueChanged += (s, e) => writer = Thread.CurrentThread.ManagedThreadId;
+                port.Write("unasked");
+                received = Task.Run(() => form.Call("SP_COM_DataReceived", port, null));
+                FormHost.Pump(() => received.IsCompleted, 5);
+                received.Wait();
+                Assert.Equal("unasked", text.Rows[0].Cells[2].Value);
+                Assert.Equal(ui, writer);
             });
         }
 
