@@ -428,7 +428,7 @@ namespace UART_tester
             {
                 string input = comComand;
                 // Split on single spaces only. Two spaces in a row produce an empty token, which
-                // fails to convert and leaves a zero byte at that position.
+                // fails to convert, so the command is not sent.
                 string[] inputsplit = input.Split(' ');
                 byte[] inputbyte;
                 // With CRC enabled, two extra slots are reserved at the end and filled after the
@@ -447,12 +447,13 @@ namespace UART_tester
                     try
                     {
                         // Each token is parsed as base-16. "0A" and "a" both give 10. A token that
-                        // is not hex keeps its slot at zero, and sending still goes ahead.
+                        // is not hex stops here, and nothing is sent.
                         inputbyte[i] = Convert.ToByte(inputsplit[i],16);
                     }
                     catch
                     {
                         label_MSG.Text = "input byte error !";
+                        return null;
                     }
 
 
@@ -543,7 +544,7 @@ namespace UART_tester
                 }
                 catch (Exception err)
                 {
-
+                    convert = double.NaN;
                 }
             }
             if (UART_tester.Properties.Settings.Default.IsStart1)
@@ -569,7 +570,7 @@ namespace UART_tester
                 }
                 catch (Exception err)
                 {
-
+                    convert1 = double.NaN;
                 }
             }
 
@@ -604,6 +605,7 @@ namespace UART_tester
                 }
                 catch (Exception err)
                 {
+                    convert = double.NaN;
                 }
             }
             if (UART_tester.Properties.Settings.Default.IsStart1)
@@ -629,6 +631,7 @@ namespace UART_tester
                 }
                 catch (Exception err)
                 {
+                    convert1 = double.NaN;
                 }
             }
 
@@ -1224,6 +1227,7 @@ namespace UART_tester
                     }
                     ChannelFile(dgv, data_show, checkfiletype(filename));
                 }
+                data_show.Close();
             }
         }
         //导入
