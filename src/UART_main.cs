@@ -462,10 +462,11 @@ namespace UART_tester
                 // before, keeps it and is not given a second one.
                 if (UART_tester.Properties.Settings.Default.IsStartCRC && inputsplit.Length > 2)
                 {
-                    byte[] crcValue = CRC16_C(interceptingarry(interceptingarry(inputbyte)));
-                    if (crcValue[0] == inputbyte[inputsplit.Length - 1] && crcValue[1] == inputbyte[inputsplit.Length - 2])
+                    byte[] frame = interceptingarry(inputbyte);
+                    byte[] crcValue = CRC16_C(interceptingarry(frame));
+                    if (crcValue[0] == frame[frame.Length - 1] && crcValue[1] == frame[frame.Length - 2])
                     {
-                        inputbyte = interceptingarry(inputbyte);
+                        inputbyte = frame;
                         Array.Resize(ref inputsplit, inputsplit.Length - 2);
                     }
                 }
