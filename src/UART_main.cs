@@ -20,7 +20,7 @@ namespace UART_tester
             InitializeComponent();
         }
         Color opencolor;
-        Color colsecolor;
+        Color closecolor;
 
         byte[] arrTXD = new Byte[9];
         byte[] arrRXD = new Byte[1024];
@@ -60,9 +60,9 @@ namespace UART_tester
         private void UART_main_Load(object sender, EventArgs e)
         {
             type = 0;
-            SetLoanage();
+            ApplyLanguage();
             opencolor = btnOpenCom.BackColor;//保存背景颜色
-            colsecolor = btnCloseCom.BackColor;
+            closecolor = btnCloseCom.BackColor;
             // These sizes are restored by TabControl1_SelectedIndexChanged when it leaves the
             // full-window tabs.
             tabheight = TabControl1.Height;
@@ -373,7 +373,7 @@ namespace UART_tester
                         SP_COM.Open();
                         btnOpenCom.BackColor = Color.Chocolate;
                         this.BackColor = Color.Chocolate;
-                        btnCloseCom.BackColor = colsecolor;//恢复初始色
+                        btnCloseCom.BackColor = closecolor;//恢复初始色
                         GVdataByte.Enabled = true;
                         GVdataText.Enabled = true;
                         groupBox_com.Enabled = false;
@@ -1742,14 +1742,14 @@ namespace UART_tester
                 GVdataText.Columns[2].HeaderText = "receive";
                 GVdataText.Columns[3].HeaderText = "note";
             }
-            SetLoanage();
+            ApplyLanguage();
             // Switching to tab 0 and then to 2 makes sure SelectedIndexChanged fires, even when
-            // tab 2 was already selected, so the layout is re-applied after SetLoanage.
+            // tab 2 was already selected, so the layout is re-applied after ApplyLanguage.
             TabControl1.SelectedIndex = 0;
             TabControl1.SelectedIndex = 2;
         }
 
-        public void SetLoanage()
+        public void ApplyLanguage()
         {
             if (UART_tester.Properties.Settings.Default.Language)
             {
