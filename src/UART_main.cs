@@ -462,8 +462,8 @@ namespace UART_tester
                 // before, keeps it and is not given a second one.
                 if (UART_tester.Properties.Settings.Default.IsStartCRC && inputsplit.Length > 2)
                 {
-                    byte[] frame = interceptingarry(inputbyte);
-                    byte[] crcValue = CRC16_C(interceptingarry(frame));
+                    byte[] frame = WithoutCrc(inputbyte);
+                    byte[] crcValue = CRC16_C(WithoutCrc(frame));
                     if (crcValue[0] == frame[frame.Length - 1] && crcValue[1] == frame[frame.Length - 2])
                     {
                         inputbyte = frame;
@@ -474,13 +474,13 @@ namespace UART_tester
                 {
                     if (UART_tester.Properties.Settings.Default.IsStartCRC)
                     {
-                        // interceptingarry drops the two reserved slots, so the CRC covers only
+                        // WithoutCrc drops the two reserved slots, so the CRC covers only
                         // the command bytes. Example: for "01 03" the bytes sent are 01 03
                         // followed by the CRC.
-                        inputbyte[inputbyte.Length - 1] = CRC16_C(interceptingarry(inputbyte))[0];
+                        inputbyte[inputbyte.Length - 1] = CRC16_C(WithoutCrc(inputbyte))[0];
                         // The same slice is hashed again. It excludes both trailing slots, so
                         // writing the first one does not change the result.
-                        inputbyte[inputbyte.Length - 2] = CRC16_C(interceptingarry(inputbyte))[1];
+                        inputbyte[inputbyte.Length - 2] = CRC16_C(WithoutCrc(inputbyte))[1];
                     }
                 }
                 catch (Exception err)
@@ -676,7 +676,7 @@ namespace UART_tester
                         }
                         // realc is null when fewer than two bytes arrived. Such a chunk is skipped
                         // and polling continues.
-                        byte[] realc = interceptingarry(readCom);
+                        byte[] realc = WithoutCrc(readCom);
                         if (realc == null) continue;
                         byte[] crcValue = CRC16_C(realc);
                         // The last byte is compared with the CRC high byte and the one before it
@@ -750,7 +750,7 @@ namespace UART_tester
 
         }
         //截取CRC校验外的byte数组
-        public byte[] interceptingarry(byte[] bytes)
+        public byte[] WithoutCrc(byte[] bytes)
         {
             byte[] realbyte=null;
             try
@@ -1226,13 +1226,13 @@ namespace UART_tester
                             dgv.Rows.Clear();
                         }
                     }
-                    ChannelFile(dgv, data_show, checkfiletype(filename));
+                    ImportFile(dgv, data_show, checkfiletype(filename));
                 }
                 data_show.Close();
             }
         }
         //导入
-        public void ChannelFile(DataGridView gv, Stream myStream, int filetype)
+        public void ImportFile(DataGridView gv, Stream myStream, int filetype)
         {
             // Encoding.GetEncoding(0) is the system's default ANSI code page, the same one the
             // exporters write with.
@@ -1284,7 +1284,7 @@ namespace UART_tester
             string str = "";
             if (intnum < 16)
             {
-                str = chang(intnum);
+                str = HexDigit(intnum);
             }
             else
             {
@@ -1302,11 +1302,11 @@ namespace UART_tester
                 do
                 {
                     temp = intnum / 16;
-                    a[leni++] = chang(intnum % 16);  //在arr[] 按顺序放置反着的余数
+                    a[leni++] = HexDigit(intnum % 16);  //在arr[] 按顺序放置反着的余数
                     intnum = temp;
                 }
                 while (temp >= 16);
-                str = chang(intnum);
+                str = HexDigit(intnum);
 
                 for (i = a.Length - 1; i >= 0; i--)
                 {
@@ -1319,7 +1319,7 @@ namespace UART_tester
         /// <summary>
         /// Maps 0–15 to one hex digit. Larger values fall through to decimal text.
         /// </summary>
-        public string chang(int d)
+        public string HexDigit(int d)
         {
             string str = "";
             switch (d)
@@ -1341,7 +1341,7 @@ namespace UART_tester
         /// </summary>
         private bool ExportToCsv(DataGridView dgv, Stream myStream)
         {
-            // Written in the system ANSI code page so that ChannelFile reads the file back the
+            // Written in the system ANSI code page so that ImportFile reads the file back the
             // same way.
             StreamWriter sw = new StreamWriter(myStream, Encoding.GetEncoding(0));
             string strValue;

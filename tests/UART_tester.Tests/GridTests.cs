@@ -42,7 +42,7 @@ namespace UART_tester.Tests
                 foreach (string file in new[] { csv, txt })
                 {
                     grid.Rows.Clear();
-                    form.Call("ChannelFile", grid, File.OpenRead(file), file.EndsWith("csv") ? 1 : 2);
+                    form.Call("ImportFile", grid, File.OpenRead(file), file.EndsWith("csv") ? 1 : 2);
                     Assert.Equal("01 03 02 00 64", grid.Rows[0].Cells[2].Value);
                     Assert.Equal("01 06", grid.Rows[1].Cells[1].Value);
                 }

@@ -29,13 +29,13 @@ namespace UART_tester.Tests
         }
 
         [Fact]
-        public void Interceptingarry_DropsTheCrcAndGivesNullUnderTwoBytes()
+        public void WithoutCrc_DropsTheCrcAndGivesNullUnderTwoBytes()
         {
             FormHost.Run(form =>
             {
-                Assert.Equal(new byte[] { 1, 3 }, form.interceptingarry(new byte[] { 1, 3, 0x84, 0x0A }));
-                Assert.Empty(form.interceptingarry(new byte[] { 1, 3 }));
-                Assert.Null(form.interceptingarry(new byte[] { 1 }));
+                Assert.Equal(new byte[] { 1, 3 }, form.WithoutCrc(new byte[] { 1, 3, 0x84, 0x0A }));
+                Assert.Empty(form.WithoutCrc(new byte[] { 1, 3 }));
+                Assert.Null(form.WithoutCrc(new byte[] { 1 }));
             });
         }
 
