@@ -202,10 +202,10 @@ namespace UART_tester
         public byte[] CRC16_C(byte[] data)
         {
 
-            byte buf1 = (byte)0xFF;
-            byte buf2 = (byte)0xFF;
-            byte mask1 = (byte)0x01;
-            byte mask2 = (byte)0xA0;
+            byte buf1 = 0xFF;
+            byte buf2 = 0xFF;
+            byte mask1 = 0x01;
+            byte mask2 = 0xA0;
             byte a, b;
 
             foreach (byte item in data)
@@ -426,10 +426,9 @@ namespace UART_tester
             }
             if (mark == 0 && comComand!=null )
             {
-                string input = comComand;
                 // Split on single spaces only. Two spaces in a row produce an empty token, which
                 // fails to convert, so the command is not sent.
-                string[] inputsplit = input.Split(' ');
+                string[] inputsplit = comComand.Split(' ');
                 byte[] inputbyte;
                 // With CRC enabled, two extra slots are reserved at the end and filled after the
                 // command bytes are parsed.
@@ -646,7 +645,6 @@ namespace UART_tester
         {
             double convert = 0F;
             double convert1 = 0F;
-            double outparam = 0F;
             //不停的扫描端口直到超时
             DateTime start = DateTime.Now;
                   
@@ -773,7 +771,6 @@ namespace UART_tester
             double convert = 0F;
             double firstblockdata = 0F;
             double secondblockdata = 0F;
-            string sign = UART_tester.Properties.Settings.Default.Sign1;
             int index1 = UART_tester.Properties.Settings.Default.Opindex1;
             int value1 = UART_tester.Properties.Settings.Default.Opvalue1;
             int index2 = UART_tester.Properties.Settings.Default.Opindex2;
@@ -861,7 +858,6 @@ namespace UART_tester
             double convert = 0F;
             double firstblockdata = 0F;
             double secondblockdata = 0F;
-            string sign = UART_tester.Properties.Settings.Default.Sign;
             int index1 = UART_tester.Properties.Settings.Default.Operationindex1;
             int value1 = UART_tester.Properties.Settings.Default.Operationvalue1;
             int index2 = UART_tester.Properties.Settings.Default.Operationindex2;
@@ -1056,7 +1052,6 @@ namespace UART_tester
                 string outputCom = null;
                 double convert = 0F;
                 double convert1 = 0F;
-                double outparam = 0F;
 
 
 
@@ -1119,7 +1114,6 @@ namespace UART_tester
             saveFileDialog1.FileName = "ObtaFen.csv";
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                String fileName = saveFileDialog1.FileName.ToString();
                 int index = saveFileDialog1.FilterIndex;
                 int type = cbdatatype.SelectedIndex;
                 Stream myStream;
@@ -1772,7 +1766,7 @@ namespace UART_tester
                 case "Conditionindex":
                     if (type == 0)
                     {
-                        UART_tester.Properties.Settings.Default.Conditionindex = Convert.ToInt32(cb.SelectedIndex);
+                        UART_tester.Properties.Settings.Default.Conditionindex = cb.SelectedIndex;
                     }
                     else
                     {
@@ -1803,7 +1797,7 @@ namespace UART_tester
                 case "Operationindex1":
                     if (type == 0)
                     {
-                        UART_tester.Properties.Settings.Default.Operationindex1 = Convert.ToInt32(cb.SelectedIndex);
+                        UART_tester.Properties.Settings.Default.Operationindex1 = cb.SelectedIndex;
                     }
                     else
                     {
@@ -1833,7 +1827,7 @@ namespace UART_tester
                 case "Operationindex2":
                     if (type == 0)
                     {
-                        UART_tester.Properties.Settings.Default.Operationindex2 = Convert.ToInt32(cb.SelectedIndex);
+                        UART_tester.Properties.Settings.Default.Operationindex2 = cb.SelectedIndex;
                     }
                     else
                     {
@@ -1873,7 +1867,7 @@ namespace UART_tester
                 case "Ctindex":
                     if (type == 0)
                     {
-                        UART_tester.Properties.Settings.Default.Ctindex = Convert.ToInt32(cb.SelectedIndex);
+                        UART_tester.Properties.Settings.Default.Ctindex = cb.SelectedIndex;
                     }
                     else
                     {
@@ -2031,7 +2025,6 @@ namespace UART_tester
         /// </summary>
         public void SaveSet()
         {
-            SetParam f = new SetParam();
             UART_tester.Properties.Settings.Default.IsStart = IsStart.Checked;
             UART_tester.Properties.Settings.Default.IsStart1 = IsStart1.Checked;
             //保存输入控件
