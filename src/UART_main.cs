@@ -36,19 +36,19 @@ namespace UART_tester
         public string inputCombyte;
         public string inputComtext;
         public int page = 0;
-        public int i = 1;
+        public int rownumber = 1;
         public int type = 0;
         public bool isstate = true;
-        public int j = 0;
-        public int t = 0;//用于增加对数据校验是否成功的尝试次数
+        public int statechanges = 0;
+        public int retries = 0;//用于增加对数据校验是否成功的尝试次数
         /// <summary>
-        /// Adds one row built by SP_COM_DataReceived. It runs on the UI thread through Invoke. i
-        /// numbers the next row, and the grid scrolls so the newest row is visible.
+        /// Adds one row built by SP_COM_DataReceived. It runs on the UI thread through Invoke.
+        /// rownumber numbers the next row, and the grid scrolls so the newest row is visible.
         /// </summary>
         public void SetRows(DataGridView gv, string[] values)
         {
             gv.Rows.Add(values);
-            i++;
+            rownumber++;
             GVdataByte.FirstDisplayedScrollingRowIndex = GVdataByte.RowCount - 1;
 
         }
@@ -246,8 +246,8 @@ namespace UART_tester
         private void GVdataByte_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             label_MSG.Text = " input byte ..";
-            // isstate false and j at 0 make the CellStateChanged handlers ignore the next two
-            // state changes, so the edit that just ended is not sent a second time by CellBind.
+            // isstate false and statechanges at 0 make the CellStateChanged handlers ignore the next
+            // two state changes, so the edit that just ended is not sent a second time by CellBind.
             isstate = false;
 
 
@@ -256,8 +256,8 @@ namespace UART_tester
             if (cells == 1)
             {
                 isstate = false;
-                j = 0;
-                t = 0;
+                statechanges = 0;
+                retries = 0;
 
                 // The handler is detached while sending. The grid updates in WriteComData and
                 // ReadData would otherwise raise state changes that start another send.
@@ -287,7 +287,7 @@ namespace UART_tester
             rows = e.RowIndex;
             cells = e.ColumnIndex;
             isstate = false;
-            j = 0;
+            statechanges = 0;
             page = 1;
             if (cells == 1)
             {
@@ -681,12 +681,12 @@ namespace UART_tester
                         // with the low byte. This matches the layout WriteComData sends.
                         if (crcValue[0] != readCom[readCom.Length-1] || crcValue[1] != readCom[readCom.Length - 2])
                         {
-                            // t counts the failed checks of the current command, and is set back
-                            // to 0 when a cell sends a new one. Once it reaches 4, the next
+                            // retries counts the failed checks of the current command, and is set
+                            // back to 0 when a cell sends a new one. Once it reaches 4, the next
                             // mismatch ends the read without filling the row.
-                            if (t < 4)    //如果校验失败，尝试连接到第多次失败时停止
+                            if (retries < 4)    //如果校验失败，尝试连接到第多次失败时停止
                             {
-                                t++;
+                                retries++;
                             }
                             else
                             {
@@ -1083,7 +1083,7 @@ namespace UART_tester
                     }
                     // The row holds: running number, empty send cell, hex reply, converted value,
                     // empty note.
-                    string[] str ={ i.ToString(), null, outputCom, converting, null };
+                    string[] str ={ rownumber.ToString(), null, outputCom, converting, null };
                     SetGvRows sg = new SetGvRows(SetRows);
                     object[] oj ={ GVdataByte, str };
                     // Rows are added through Invoke because DataGridView must be changed on the UI
@@ -1616,11 +1616,11 @@ namespace UART_tester
 
             if (!isstate)
             {
-                j += 1;
-                if (j == 2)
+                statechanges += 1;
+                if (statechanges == 2)
                 {
                     isstate = true;
-                    j = 0;
+                    statechanges = 0;
                 }
             }
             else
@@ -1648,7 +1648,7 @@ namespace UART_tester
                 // As in CellEndEdit, ReadData is told the mode, and the command is kept for its
                 // CRC retries, which start again from 0.
                 page = type;
-                t = 0;
+                retries = 0;
                 string command = gvcell.Value.ToString().Trim();
                 if (type == 0)
                 {
@@ -1671,10 +1671,10 @@ namespace UART_tester
         {
             if (!isstate)
             {
-                j += 1;
-                if (j == 2)
+                statechanges += 1;
+                if (statechanges == 2)
                 {
-                    j = 0;
+                    statechanges = 0;
                     isstate = true;
 
                 }

@@ -76,7 +76,7 @@ namespace UART_tester.Tests
                 Assert.Equal("01 03 00 00 00 01 84 0A", gv.Rows[0].Cells[1].Value);
                 Assert.Equal("01 03 00 00 00 01 84 0A ", gv.Rows[0].Cells[2].Value);
                 Assert.Equal("40.50", gv.Rows[0].Cells[3].Value);
-                Assert.Equal(0, form.t);
+                Assert.Equal(0, form.retries);
 
                 // Sent again as it now stands, the frame keeps its CRC and gets no second one.
                 FormHost.Edit(gv, 0, 1, "01 03 00 00 00 01 84 0A");
@@ -95,13 +95,13 @@ namespace UART_tester.Tests
                 FormHost.Edit(gv, 0, 1, "01 03 00 00 00 01");
                 Assert.Equal("01 03 00 00 00 01", gv.Rows[0].Cells[1].Value);
                 Assert.Equal("01 03 00 00 00 01 ", gv.Rows[0].Cells[2].Value);
-                Assert.Equal(4, form.t);
+                Assert.Equal(4, form.retries);
 
                 // The next command gets its own four retries and still fills its row.
                 gv.Rows[0].Cells[2].Value = null;
                 FormHost.Edit(gv, 0, 1, "01 03 00 00 00 01");
                 Assert.Equal("01 03 00 00 00 01 ", gv.Rows[0].Cells[2].Value);
-                Assert.Equal(4, form.t);
+                Assert.Equal(4, form.retries);
 
                 FormHost.Edit(gv, 1, 1, "01 ZZ");
                 Assert.Equal("input byte error !", form.Get<LinkLabel>("label_MSG").Text);
@@ -178,7 +178,7 @@ namespace UART_tester.Tests
                 Assert.Null(row.Cells[1].Value);
                 Assert.Equal("01 03 02 00 64 B9 AF 02 ", row.Cells[2].Value);
                 Assert.Equal("32.50", row.Cells[3].Value);
-                Assert.Equal(2, form.i);
+                Assert.Equal(2, form.rownumber);
 
                 // With the text page in use, the unasked text is written on the UI thread.
                 DataGridView text = form.Get<DataGridView>("GVdataText");
