@@ -283,7 +283,7 @@ namespace UART_tester
             resources.ApplyResources(this.rdoen, "rdoen");
             this.rdoen.Name = "rdoen";
             this.rdoen.UseVisualStyleBackColor = true;
-            this.rdoen.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged_1);
+            this.rdoen.CheckedChanged += new System.EventHandler(this.rdoen_CheckedChanged);
             // 
             // rdoch
             // 
@@ -292,7 +292,7 @@ namespace UART_tester
             this.rdoch.Name = "rdoch";
             this.rdoch.TabStop = true;
             this.rdoch.UseVisualStyleBackColor = true;
-            this.rdoch.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.rdoch.CheckedChanged += new System.EventHandler(this.rdoch_CheckedChanged);
             // 
             // groupBox5
             // 
@@ -847,7 +847,7 @@ namespace UART_tester
             resources.ApplyResources(this.rdoautomaticdata, "rdoautomaticdata");
             this.rdoautomaticdata.Name = "rdoautomaticdata";
             this.rdoautomaticdata.UseVisualStyleBackColor = true;
-            this.rdoautomaticdata.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+            this.rdoautomaticdata.CheckedChanged += new System.EventHandler(this.rdoautomaticdata_CheckedChanged);
             // 
             // rdosenddata
             // 

@@ -1697,7 +1697,7 @@ namespace UART_tester
             }
         }
 
-        private void radioButton2_CheckedChanged(object sender, EventArgs e)
+        private void rdoautomaticdata_CheckedChanged(object sender, EventArgs e)
         {
             if (rdoautomaticdata.Checked)
             {
@@ -2119,7 +2119,7 @@ namespace UART_tester
 
         }
 
-        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        private void rdoch_CheckedChanged(object sender, EventArgs e)
         {
             if (rdoch.Checked)
             {
@@ -2127,7 +2127,7 @@ namespace UART_tester
             }
         }
 
-        private void radioButton2_CheckedChanged_1(object sender, EventArgs e)
+        private void rdoen_CheckedChanged(object sender, EventArgs e)
         {
             if (rdoen.Checked)
             {
